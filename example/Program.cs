@@ -17,13 +17,12 @@ namespace Example
             IListCpp isoValues;
             Console.WriteLine("automatic iso-surface: " + tessellation.createIsoSurfaceRegion(1, "SEQV", SetOrTime.Time, 0,
                 2.5, false, 3, null, "file.rst", 0, null, out iso, out isoValues) + Describe(iso, isoValues));
-            Console.WriteLine("manual iso-surface: " + tessellation.createIsoSurfaceRegion(2, "SEQV", SetOrTime.Set, 1,
-                0, true, 2, new ListCpp(0.2, 0.7, 0.9), "file.rst", 0, null, out iso, out isoValues) + Describe(iso, isoValues));
-            Console.WriteLine("manual iso-surface again: " + tessellation.createIsoSurfaceRegion(2, "SEQV", SetOrTime.Set, 1,
-                0, true, 2, new ListCpp(0.2, 0.7, 0.9), "file.rst", 0, null, out iso, out isoValues));
+            AnalyticResultCode ManualRegion() => tessellation.createIsoSurfaceRegion(2, "SEQV", SetOrTime.Set, 1, 0,
+                true, 2, new ListCpp(0.2, 0.7, 0.9), "file.rst", 0, null, out iso, out isoValues);
+            Console.WriteLine("manual iso-surface: " + ManualRegion() + Describe(iso, isoValues));
+            Console.WriteLine("manual iso-surface again: " + ManualRegion());
             tessellation.reset(2);
-            Console.WriteLine("manual iso-surface after reset: " + tessellation.createIsoSurfaceRegion(2, "SEQV", SetOrTime.Set, 1,
-                0, true, 2, new ListCpp(0.2, 0.7, 0.9), "file.rst", 0, null, out iso, out isoValues) + Describe(iso, isoValues));
+            Console.WriteLine("manual iso-surface after reset: " + ManualRegion() + Describe(iso, isoValues));
 
             ShapeOutData shape;
             Console.WriteLine("shape: " + tessellation.evaluateShape("Density", 3, 1, 0.4, "file.rst", 0, null, out shape)
